@@ -84,7 +84,7 @@ namespace ACO_GCP
         public int MaxLocationY = 0;
         public int MaxSaturation = 0;
 
-        public String PathInput = ".\\default.txt";
+        public String PathInput = ".\\vertices.txt";
         public String PathSolution = ".\\solution.txt";
 
         public bool Initialized = false;
