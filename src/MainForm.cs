@@ -357,7 +357,7 @@ namespace ACO_GCP
 
 
         /// <summary>
-        /// Writes the current Solution, not SolutionB, as one ASCII line. Any failure is only
+        /// Writes the best colouring found, SolutionB, as one ASCII line. Any failure is only
         /// reported.
         /// </summary>
         public void SaveSolution(String VarSource)
@@ -366,7 +366,7 @@ namespace ACO_GCP
             {
                 FileStream TheFile1 = new FileStream(VarSource, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
                 StreamWriter Writer = new StreamWriter(TheFile1, Encoding.ASCII);
-                Writer.WriteLine(Solution);
+                Writer.WriteLine(SolutionB);
                 Writer.Flush();
                 Writer.Close();
                 TheFile1.Close();
@@ -441,9 +441,8 @@ namespace ACO_GCP
         }
 
         /// <summary>
-        /// Saturation here counts, over all colours, the neighbours that hold each colour. Each
-        /// coloured neighbour is counted once, so the value is the number of coloured neighbours,
-        /// not the number of distinct colours.
+        /// Saturation is the number of distinct colours among a vertex's neighbours: each colour
+        /// is counted once, however many neighbours hold it.
         /// </summary>
         public void CalculateSaturation()
         {
@@ -460,7 +459,11 @@ namespace ACO_GCP
                     foreach (int b in varVertexA.NeighbourList)
                     {
                         Vertex varVertexB = ListVertices[DictionaryVertices[b]];   
-                        if (varVertexB.Color == j) varVertexA.Saturation += 1;
+                        if (varVertexB.Color == j)
+                        {
+                            varVertexA.Saturation += 1;
+                            break;
+                        }
                     }
                 }
                 if (varVertexA.Saturation > MaxSaturation) MaxSaturation = varVertexA.Saturation;
@@ -529,15 +532,14 @@ namespace ACO_GCP
 
         /// <summary>
         /// Among vertices still in ListInA with the highest saturation, the one with the most
-        /// neighbours wins. On ties the first in ListInA wins. It returns -1 when ListInA is empty,
-        /// or when every candidate has no neighbours.
+        /// neighbours wins. On ties the first in ListInA wins. It returns -1 when ListInA is empty.
         /// </summary>
         public int FindVertexToColor()
         {
             CalculateSaturation();
             
             int VarVertexOut = -1;
-            int VarNeighbours = 0;
+            int VarNeighbours = -1;
 
             foreach(int a in ListInA)
             {
@@ -672,7 +674,7 @@ namespace ACO_GCP
             // CycleIntervalList are parallel lists and must always be removed from together.
             foreach(Vertex a in ListVertices)
             {
-                for(int i =0; i < a.CycleIndexList.Count; i++)
+                for(int i = a.CycleIndexList.Count - 1; i >= 0; i--)
                 {
                     a.CycleIntervalList[i] -= 1;
                     if(a.CycleIntervalList[i] <= 0)
@@ -1250,9 +1252,8 @@ namespace ACO_GCP
                 Initialized = true;
             }
 
-            // The counter restarts whenever a new best is found and the display branch runs. A run
-            // therefore ends only after VarIterations iterations in a row without improvement, or
-            // when no conflicts remain.
+            // The counter restarts whenever a new best is found. A run therefore ends only after
+            // VarIterations iterations in a row without improvement, or when no conflicts remain.
             int VarCounter = 0;
             do
             {
@@ -1269,11 +1270,11 @@ namespace ACO_GCP
                     }
                     catch (NullReferenceException)
                     { }
-                    if (ResetIterations)
-                    {
-                        ResetIterations = false;
-                        VarCounter = 0;
-                    }
+                }
+                if (ResetIterations)
+                {
+                    ResetIterations = false;
+                    VarCounter = 0;
                 }
             } while (Conflict > 0 && VarCounter < VarIterations);
         }
