@@ -1,0 +1,181 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ACO_GCP.Tests
+{
+    public class MenuTests
+    {
+        [Fact]
+        public void OtvoriPutsTheFileParametersIntoTheBoxes()
+        {
+            using (MainForm form = Graphs.Open("params.txt"))
+            {
+                Assert.Equal("2", Graphs.Find<TextBox>(form, "TextBoxAlpha").Text);
+                Assert.Equal("4", Graphs.Find<TextBox>(form, "TextBoxBeta").Text);
+                Assert.Equal("0.5", Graphs.Find<TextBox>(form, "TextBoxEvaporation").Text);
+                Assert.Equal("2", Graphs.Find<TextBox>(form, "TextBoxColors").Text);
+                Assert.Equal("4", Graphs.Find<TextBox>(form, "TextBoxCycle").Text);
+                Assert.Equal("50", Graphs.Find<TextBox>(form, "TextBoxMaxIterations").Text);
+
+                Assert.All(form.ListVertices, v => Assert.Equal(2, v.TrailList.Count));
+                Assert.Equal(3 * 2, form.ListAnts.Count);
+            }
+        }
+
+        [Fact]
+        public void ANewFormLoadsTheDefaultGraphFromTheWorkingFolder()
+        {
+            string before = Directory.GetCurrentDirectory();
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            // what "Postavi default" leaves behind: the chosen file as vertices.txt
+            File.Copy(Graphs.PathOf("k4.txt"), Path.Combine(folder, "vertices.txt"));
+            try
+            {
+                Directory.SetCurrentDirectory(folder);
+                using (MainForm form = new MainForm())
+                {
+                    form.Show();
+
+                    Assert.Equal(4, form.ListVertices.Count);
+                    Assert.Equal(6, form.ListEdges.Count);
+                    Assert.Equal(1, form.Conflict);
+                    Assert.True(form.Initialized);
+                }
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(before);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void DefaultParametriSetsTheBoxesAndAsksForANewStart()
+        {
+            using (MainForm form = Graphs.Open("params.txt"))
+            {
+                Graphs.MenuItem(form, "parametriToolStripMenuItem").PerformClick();
+
+                Assert.Equal("3", Graphs.Find<TextBox>(form, "TextBoxAlpha").Text);
+                Assert.Equal("5", Graphs.Find<TextBox>(form, "TextBoxBeta").Text);
+                Assert.Equal("3", Graphs.Find<TextBox>(form, "TextBoxCycle").Text);
+                Assert.Equal("0.9", Graphs.Find<TextBox>(form, "TextBoxEvaporation").Text);
+                Assert.Equal("1000", Graphs.Find<TextBox>(form, "TextBoxMaxIterations").Text);
+                Assert.Equal("3", Graphs.Find<TextBox>(form, "TextBoxColors").Text);
+                Assert.False(form.Initialized);
+            }
+        }
+
+        [Fact]
+        public void ResetLoadsTheGraphAgain()
+        {
+            using (MainForm form = Graphs.Open("run.txt"))
+            {
+                int firstConflict = form.Conflict;
+                form.Algorithm_Next();
+                form.Algorithm_Next();
+
+                Graphs.MenuItem(form, "resetToolStripMenuItem").PerformClick();
+
+                Assert.Equal(0, form.GlobalIterations);
+                Assert.Equal(firstConflict, form.Conflict);
+                Assert.All(form.ListAnts, a => Assert.Equal(a.Index / form.Colors + 1, a.Position));
+                Assert.All(form.ListVertices, v => Assert.Empty(v.CycleIndexList));
+                Assert.True(form.Initialized);
+            }
+        }
+
+        [Fact]
+        public void PrikazItemsFlipTheirCheckMarkAndPanel()
+        {
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                ToolStrip status = Graphs.Find<ToolStrip>(form, "MainToolStrip");
+                Panel parameters = Graphs.Find<Panel>(form, "PanelParam");
+                TabControl lists = Graphs.Find<TabControl>(form, "MainTabControl");
+                ToolStripItem solution = status.Items["LabelSolution"];
+
+                Graphs.MenuItem(form, "parametriToolStripMenuItem1").PerformClick();
+                Assert.True(Graphs.MenuItem(form, "parametriToolStripMenuItem1").Checked);
+                Assert.True(parameters.Visible);
+                Graphs.MenuItem(form, "parametriToolStripMenuItem1").PerformClick();
+                Assert.False(Graphs.MenuItem(form, "parametriToolStripMenuItem1").Checked);
+                Assert.False(parameters.Visible);
+
+                Graphs.MenuItem(form, "listePodatakaToolStripMenuItem").PerformClick();
+                Assert.True(Graphs.MenuItem(form, "listePodatakaToolStripMenuItem").Checked);
+                Assert.True(lists.Visible);
+                Assert.Equal(1 + form.ListVertices.Count, Graphs.Find<ListBox>(form, "ListBoxVertices").Items.Count);
+                Assert.Equal(1 + form.ListEdges.Count, Graphs.Find<ListBox>(form, "ListBoxEdges").Items.Count);
+                Assert.Equal(1 + form.ListAnts.Count, Graphs.Find<ListBox>(form, "ListBoxAnts").Items.Count);
+                Assert.Equal(1 + form.ListMoves.Count, Graphs.Find<ListBox>(form, "ListBoxMove").Items.Count);
+                Graphs.MenuItem(form, "listePodatakaToolStripMenuItem").PerformClick();
+                Assert.False(lists.Visible);
+
+                Graphs.MenuItem(form, "tekstualnoRješenjeToolStripMenuItem").PerformClick();
+                Assert.True(Graphs.MenuItem(form, "tekstualnoRješenjeToolStripMenuItem").Checked);
+                Assert.True(solution.Visible);
+                Graphs.MenuItem(form, "tekstualnoRješenjeToolStripMenuItem").PerformClick();
+                Assert.False(solution.Visible);
+
+                Graphs.MenuItem(form, "prikažiKorakeIzmeđuToolStripMenuItem").PerformClick();
+                Assert.True(Graphs.MenuItem(form, "prikažiKorakeIzmeđuToolStripMenuItem").Checked);
+                Graphs.MenuItem(form, "prikažiKorakeIzmeđuToolStripMenuItem").PerformClick();
+                Assert.False(Graphs.MenuItem(form, "prikažiKorakeIzmeđuToolStripMenuItem").Checked);
+            }
+        }
+
+        [Fact]
+        public void ParameterBoxesKeepTheirValuesInRange()
+        {
+            using (MainForm form = Graphs.Open("run.txt"))
+            {
+                string[] clearedToZero = { "TextBoxAlpha", "TextBoxBeta", "TextBoxEvaporation", "TextBoxCycle" };
+                foreach (string name in clearedToZero)
+                {
+                    Graphs.Find<TextBox>(form, name).Text = "-2";
+                    Assert.Equal("0", Graphs.Find<TextBox>(form, name).Text);
+                }
+                Graphs.Find<TextBox>(form, "TextBoxColors").Text = "0";
+                Assert.Equal("1", Graphs.Find<TextBox>(form, "TextBoxColors").Text);
+                Graphs.Find<TextBox>(form, "TextBoxMaxIterations").Text = "0";
+                Assert.Equal("1", Graphs.Find<TextBox>(form, "TextBoxMaxIterations").Text);
+            }
+        }
+
+        [Fact]
+        public void ParameterBoxesFallBackOnTextThatDoesNotParse()
+        {
+            using (MainForm form = Graphs.Open("run.txt"))
+            {
+                string[] names = { "TextBoxAlpha", "TextBoxBeta", "TextBoxEvaporation", "TextBoxCycle", "TextBoxColors", "TextBoxMaxIterations" };
+                foreach (string name in names) Graphs.Find<TextBox>(form, name).Text = "x";
+
+                // alfa and beta go back to the values loaded last, the others to fixed texts
+                string[] expected = { "1", "5", "1,0", "1", "1", "100" };
+                Assert.Equal(expected, names.Select(n => Graphs.Find<TextBox>(form, n).Text).ToArray());
+            }
+        }
+
+        [Fact]
+        public void AnEditedBoxMakesTheNextRunLoadTheGraphAgain()
+        {
+            using (MainForm form = Graphs.Open("k4.txt"))
+            {
+                Graphs.Find<TextBox>(form, "TextBoxColors").Text = "4";
+                Assert.False(form.Initialized);
+
+                form.RunACO(1);
+
+                Assert.True(form.Initialized);
+                Assert.Equal(4 * 4, form.ListAnts.Count);
+                Assert.Equal(0, form.Conflict);
+            }
+        }
+    }
+}
