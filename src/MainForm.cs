@@ -144,14 +144,7 @@ namespace ACO_GCP
 
             RefreshDisplay();
             RefreshListBoxes();
-            
-            try
-            {
-                // ActiveForm is null when the form does not have focus, and that error is ignored.
-                Form.ActiveForm.Refresh();
-            }
-            catch
-            { }
+            Refresh();
         }
 
         public void Algorithm_Next()
@@ -1264,12 +1257,7 @@ namespace ACO_GCP
                 if (prikažiKorakeIzmeđuToolStripMenuItem.Checked || VarCounter == VarIterations || Conflict == 0)
                 {
                     RefreshDisplay();
-                    try
-                    {
-                        Form.ActiveForm.Refresh();
-                    }
-                    catch (NullReferenceException)
-                    { }
+                    Refresh();
                 }
                 if (ResetIterations)
                 {
