@@ -8,17 +8,20 @@ namespace ACO_GCP.Tests
 {
     public class MenuTests
     {
+        // alfa, beta, ro, boje, ciklusi and max iteracije, in the order of the file's "!" lines
+        static readonly string[] BoxNames = { "TextBoxAlpha", "TextBoxBeta", "TextBoxEvaporation", "TextBoxColors", "TextBoxCycle", "TextBoxMaxIterations" };
+
+        static string[] Boxes(MainForm form)
+        {
+            return BoxNames.Select(n => Graphs.Find<TextBox>(form, n).Text).ToArray();
+        }
+
         [Fact]
         public void OtvoriPutsTheFileParametersIntoTheBoxes()
         {
             using (MainForm form = Graphs.Open("params.txt"))
             {
-                Assert.Equal("2", Graphs.Find<TextBox>(form, "TextBoxAlpha").Text);
-                Assert.Equal("4", Graphs.Find<TextBox>(form, "TextBoxBeta").Text);
-                Assert.Equal("0.5", Graphs.Find<TextBox>(form, "TextBoxEvaporation").Text);
-                Assert.Equal("2", Graphs.Find<TextBox>(form, "TextBoxColors").Text);
-                Assert.Equal("4", Graphs.Find<TextBox>(form, "TextBoxCycle").Text);
-                Assert.Equal("50", Graphs.Find<TextBox>(form, "TextBoxMaxIterations").Text);
+                Assert.Equal(new[] { "2", "4", "0.5", "2", "4", "50" }, Boxes(form));
 
                 Assert.All(form.ListVertices, v => Assert.Equal(2, v.TrailList.Count));
                 Assert.Equal(3 * 2, form.ListAnts.Count);
@@ -60,12 +63,7 @@ namespace ACO_GCP.Tests
             {
                 Graphs.MenuItem(form, "parametriToolStripMenuItem").PerformClick();
 
-                Assert.Equal("3", Graphs.Find<TextBox>(form, "TextBoxAlpha").Text);
-                Assert.Equal("5", Graphs.Find<TextBox>(form, "TextBoxBeta").Text);
-                Assert.Equal("3", Graphs.Find<TextBox>(form, "TextBoxCycle").Text);
-                Assert.Equal("0.9", Graphs.Find<TextBox>(form, "TextBoxEvaporation").Text);
-                Assert.Equal("1000", Graphs.Find<TextBox>(form, "TextBoxMaxIterations").Text);
-                Assert.Equal("3", Graphs.Find<TextBox>(form, "TextBoxColors").Text);
+                Assert.Equal(new[] { "3", "5", "0.9", "3", "3", "1000" }, Boxes(form));
                 Assert.False(form.Initialized);
             }
         }
@@ -153,12 +151,10 @@ namespace ACO_GCP.Tests
         {
             using (MainForm form = Graphs.Open("run.txt"))
             {
-                string[] names = { "TextBoxAlpha", "TextBoxBeta", "TextBoxEvaporation", "TextBoxCycle", "TextBoxColors", "TextBoxMaxIterations" };
-                foreach (string name in names) Graphs.Find<TextBox>(form, name).Text = "x";
+                foreach (string name in BoxNames) Graphs.Find<TextBox>(form, name).Text = "x";
 
                 // alfa and beta go back to the values loaded last, the others to fixed texts
-                string[] expected = { "1", "5", "1,0", "1", "1", "100" };
-                Assert.Equal(expected, names.Select(n => Graphs.Find<TextBox>(form, n).Text).ToArray());
+                Assert.Equal(new[] { "1", "5", "1,0", "1", "1", "100" }, Boxes(form));
             }
         }
 
