@@ -224,11 +224,11 @@ namespace ACO_GCP
             {
                 if (TypeOfLink == "full")
                 {
-                    TheFile1 = new FileStream(VarSource1, FileMode.Open);
+                    TheFile1 = new FileStream(VarSource1, FileMode.Open, FileAccess.Read);
                 }
                 else
                 {
-                    TheFile1 = new FileStream(".\\" + VarSource1 + ".txt", FileMode.Open);
+                    TheFile1 = new FileStream(".\\" + VarSource1 + ".txt", FileMode.Open, FileAccess.Read);
                 }
             }
             catch (FileNotFoundException)
@@ -340,8 +340,7 @@ namespace ACO_GCP
                 }
                 catch
                 {
-                    PathInput = ".\\vertices.txt";
-                    
+                    // A blank or malformed line is skipped, and PathInput stays on this file.
                 }
             }
             TheFile1.Close();
@@ -1176,7 +1175,7 @@ namespace ACO_GCP
 
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            OpenFileInput.ShowDialog();
+            if (OpenFileInput.ShowDialog() != DialogResult.OK) return;
             PathInput = OpenFileInput.FileName;
             Algorithm_Init();
             Initialized = true;
@@ -1189,11 +1188,13 @@ namespace ACO_GCP
 
         private void postaviDefaultToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            OpenFileInput.ShowDialog();
+            if (OpenFileInput.ShowDialog() != DialogResult.OK) return;
             String VarSource = OpenFileInput.FileName;
-            // The chosen file is copied over ".\\vertices.txt", which becomes the input path.
+            // The chosen file is copied over ".\\vertices.txt", which becomes the input path. It is
+            // read first, so choosing ".\\vertices.txt" itself does not lose it.
+            byte[] VarData = File.ReadAllBytes(VarSource);
             File.Delete(".\\vertices.txt");
-            File.Copy(VarSource, ".\\vertices.txt");
+            File.WriteAllBytes(".\\vertices.txt", VarData);
             PathInput = ".\\vertices.txt";
             Algorithm_Init();
             Initialized = true;

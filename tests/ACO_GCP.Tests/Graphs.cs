@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -26,6 +27,48 @@ namespace ACO_GCP.Tests
             form.Algorithm_Init();
             form.Initialized = true;
             return form;
+        }
+
+        // Runs a test in a new working folder that holds k4.txt as the default graph, vertices.txt.
+        public static void InDefaultFolder(Action test)
+        {
+            string before = Directory.GetCurrentDirectory();
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            File.Copy(PathOf("k4.txt"), Path.Combine(folder, "vertices.txt"));
+            try
+            {
+                Directory.SetCurrentDirectory(folder);
+                test();
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(before);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        // Until it is disposed, answers each file dialog with the given file, or cancels it when
+        // the file is null, and closes any other window that a menu item opens, such as a message box.
+        public static Timer AnswerDialogs(string file)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => !(f is MainForm)).ToList())
+                {
+                    ComboBox fileName = dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Text == "Vertices");
+                    if (file == null || fileName == null)
+                    {
+                        dialog.Close();
+                        continue;
+                    }
+                    fileName.Text = file;
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         // Mono's ToolStripItemCollection.Find does not look into the drop-downs, so they are walked here.

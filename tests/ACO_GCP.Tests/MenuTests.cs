@@ -29,16 +29,28 @@ namespace ACO_GCP.Tests
         }
 
         [Fact]
+        public void OtvoriReadsAFileHeldOpenElsewhereAndKeepsToItPastBlankLines()
+        {
+            // another program reading the file lets it be read, but not written
+            using (new FileStream(Graphs.PathOf("blank.txt"), FileMode.Open, FileAccess.Read, FileShare.Read))
+            using (MainForm form = Graphs.Open("blank.txt"))
+            {
+                Assert.Equal(4, form.ListVertices.Count);
+                Assert.Equal(6, form.ListEdges.Count);
+
+                Graphs.MenuItem(form, "resetToolStripMenuItem").PerformClick();
+
+                Assert.Equal(Graphs.PathOf("blank.txt"), form.PathInput);
+                Assert.Equal(4, form.ListVertices.Count);
+            }
+        }
+
+        [Fact]
         public void ANewFormLoadsTheDefaultGraphFromTheWorkingFolder()
         {
-            string before = Directory.GetCurrentDirectory();
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
             // what "Postavi default" leaves behind: the chosen file as vertices.txt
-            File.Copy(Graphs.PathOf("k4.txt"), Path.Combine(folder, "vertices.txt"));
-            try
+            Graphs.InDefaultFolder(() =>
             {
-                Directory.SetCurrentDirectory(folder);
                 using (MainForm form = new MainForm())
                 {
                     form.Show();
@@ -48,12 +60,46 @@ namespace ACO_GCP.Tests
                     Assert.Equal(1, form.Conflict);
                     Assert.True(form.Initialized);
                 }
-            }
-            finally
+            });
+        }
+
+        [Fact]
+        public void PostaviDefaultKeepsTheDefaultFileWhenGivenItself()
+        {
+            Graphs.InDefaultFolder(() =>
             {
-                Directory.SetCurrentDirectory(before);
-                Directory.Delete(folder, true);
-            }
+                using (MainForm form = new MainForm())
+                using (Graphs.AnswerDialogs(Path.GetFullPath("vertices.txt")))
+                {
+                    form.Show();
+
+                    Graphs.MenuItem(form, "postaviDefaultToolStripMenuItem").PerformClick();
+
+                    Assert.Equal(File.ReadAllText(Graphs.PathOf("k4.txt")), File.ReadAllText("vertices.txt"));
+                    Assert.Equal(4, form.ListVertices.Count);
+                }
+            });
+        }
+
+        [Fact]
+        public void CancelledFileDialogsLeaveTheGraphAndTheDefaultFile()
+        {
+            Graphs.InDefaultFolder(() =>
+            {
+                using (MainForm form = new MainForm())
+                using (Graphs.AnswerDialogs(null))
+                {
+                    form.Show();
+                    string path = form.PathInput;
+
+                    Graphs.MenuItem(form, "openToolStripMenuItem").PerformClick();
+                    Graphs.MenuItem(form, "postaviDefaultToolStripMenuItem").PerformClick();
+
+                    Assert.Equal(path, form.PathInput);
+                    Assert.Equal(4, form.ListVertices.Count);
+                    Assert.Equal(File.ReadAllText(Graphs.PathOf("k4.txt")), File.ReadAllText("vertices.txt"));
+                }
+            });
         }
 
         [Fact]
