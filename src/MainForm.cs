@@ -1215,6 +1215,8 @@ namespace ACO_GCP
             parametriToolStripMenuItem1.Checked = false;
             MainTabControl.Visible = false;
             listePodatakaToolStripMenuItem.Checked = false;
+            // Text that does not parse falls back to 1, the box's first value.
+            if (!Int16.TryParse(varToolStripMenuItem.Text, out _)) varToolStripMenuItem.Text = "1";
             RunACO(Convert.ToInt16(varToolStripMenuItem.Text));
             RefreshListBoxes();
         }
@@ -1322,9 +1324,8 @@ namespace ACO_GCP
             }
             catch
             {
-                // "1,0" relies on a culture that uses a comma as the decimal separator, as does
-                // the designer default "0,90".
-                TextBoxEvaporation.Text = "1,0";
+                // Decimal values are written in the current culture, as Convert.ToDouble reads them.
+                TextBoxEvaporation.Text = Convert.ToString(1.0);
             }
             Initialized = false;
         }
@@ -1375,7 +1376,7 @@ namespace ACO_GCP
             TextBoxAlpha.Text = "3";
             TextBoxBeta.Text = "5";
             TextBoxCycle.Text = "3";
-            TextBoxEvaporation.Text = "0.9";
+            TextBoxEvaporation.Text = Convert.ToString(0.9);
             TextBoxMaxIterations.Text = "1000";
             TextBoxColors.Text = "3";
         }
@@ -1677,7 +1678,7 @@ namespace ACO_GCP
             this.TextBoxEvaporation.Name = "TextBoxEvaporation";
             this.TextBoxEvaporation.Size = new System.Drawing.Size(33, 20);
             this.TextBoxEvaporation.TabIndex = 68;
-            this.TextBoxEvaporation.Text = "0,90";
+            this.TextBoxEvaporation.Text = Convert.ToString(0.90);
             this.TextBoxEvaporation.TextChanged += new System.EventHandler(this.TextBoxEvaporation_TextChanged);
             // 
             // LabelColors

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -115,6 +117,34 @@ namespace ACO_GCP.Tests
         }
 
         [Fact]
+        public void EvaporationBoxIsWrittenAsItIsReadInPointAndCommaCultures()
+        {
+            CultureInfo before = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                foreach (string culture in new[] { "", "hr-HR" })
+                {
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
+                    using (MainForm form = new MainForm())
+                    {
+                        TextBox evaporation = Graphs.Find<TextBox>(form, "TextBoxEvaporation");
+                        Assert.Equal(0.9, Convert.ToDouble(evaporation.Text));
+
+                        evaporation.Text = "x";
+                        Assert.Equal(1.0, Convert.ToDouble(evaporation.Text));
+
+                        Graphs.MenuItem(form, "parametriToolStripMenuItem").PerformClick();
+                        Assert.Equal(0.9, Convert.ToDouble(evaporation.Text));
+                    }
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = before;
+            }
+        }
+
+        [Fact]
         public void ResetLoadsTheGraphAgain()
         {
             using (MainForm form = Graphs.Open("run.txt"))
@@ -200,7 +230,7 @@ namespace ACO_GCP.Tests
                 foreach (string name in BoxNames) Graphs.Find<TextBox>(form, name).Text = "x";
 
                 // alfa and beta go back to the values loaded last, the others to fixed texts
-                Assert.Equal(new[] { "1", "5", "1,0", "1", "1", "100" }, Boxes(form));
+                Assert.Equal(new[] { "1", "5", "1", "1", "1", "100" }, Boxes(form));
             }
         }
 

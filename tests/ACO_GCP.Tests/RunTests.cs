@@ -34,6 +34,13 @@ namespace ACO_GCP.Tests
 
                 Assert.Equal(4, form.GlobalIterations);
                 Assert.Equal(1, form.ConflictB);
+
+                // a count that does not parse runs the box's first value, 1
+                Graphs.MenuItem(form, "pokreniVarToolStripMenuItem").DropDownItems[0].Text = "x";
+                Graphs.MenuItem(form, "pokreniVarToolStripMenuItem").PerformClick();
+
+                Assert.Equal("1", Graphs.MenuItem(form, "pokreniVarToolStripMenuItem").DropDownItems[0].Text);
+                Assert.Equal(5, form.GlobalIterations);
             }
         }
 
