@@ -730,7 +730,7 @@ namespace ACO_GCP
             VarGreed1 += NumberOfAnts(VarMove.VertexS, VarMove.VertexE, VarMove.ColorS);
             VarGreed1 += NumberOfAnts(VarMove.VertexE, VarMove.VertexS, VarMove.ColorE);
             
-            VarGreed2 = Math.Pow(NumberOfAnts(VarMove.VertexE, VarMove.ColorE), 2);
+            VarGreed2 = Math.Pow(NumberOfAnts(VarMove.VertexE, VarMove.ColorE), 2) + Math.Pow(NumberOfAnts(VarMove.VertexS, VarMove.ColorS), 2);
             VarGreed2 += NumberOfAnts(VarMove.VertexS, VarMove.VertexE, VarMove.ColorE);
             VarGreed2 += NumberOfAnts(VarMove.VertexE, VarMove.VertexS, VarMove.ColorS);
 
@@ -1129,6 +1129,9 @@ namespace ACO_GCP
                 }
                 MyGraphics.FillEllipse(BrushVertex, VertexArea);
             }
+            PenEdge.Dispose();
+            PenConflict.Dispose();
+            BrushVertex.Dispose();
         }
 
         public void RefreshDisplay()
