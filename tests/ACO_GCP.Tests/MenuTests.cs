@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -73,6 +74,10 @@ namespace ACO_GCP.Tests
                 using (MainForm form = new MainForm())
                 using (Graphs.AnswerDialogs(Path.GetFullPath("vertices.txt")))
                 {
+                    // Mono's dialog opens where it was last used, a folder that an earlier run has deleted, and
+                    // then refuses the typed path; a user would first go to the folder, as this does.
+                    OpenFileDialog dialog = (OpenFileDialog)typeof(MainForm).GetField("OpenFileInput", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    dialog.InitialDirectory = Directory.GetCurrentDirectory();
                     form.Show();
 
                     Graphs.MenuItem(form, "postaviDefaultToolStripMenuItem").PerformClick();
