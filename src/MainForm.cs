@@ -889,9 +889,9 @@ namespace ACO_GCP
                 // and the colour-c ant moves to E, and both vertices are queued in ListInA for
                 // recolouring.
                 ListPerformedMoves.Add(TempBestMove.Index);
-                int iter = Ant2.Position;
+                int TempPosition = Ant2.Position;
                 Ant2.Position = Ant1.Position;
-                Ant1.Position = iter;
+                Ant1.Position = TempPosition;
                 // Ant.Index is used as a list position. This holds because InitializeAnts numbers
                 // ants 0, 1, 2 and so on in list order.
                 ListAnts[Ant1.Index] = Ant1;
@@ -911,10 +911,10 @@ namespace ACO_GCP
         /// </summary>
         public void UpdateTrails()
         {
-            List<int> MyVerticesS = new List<int>();
             List<int> MyVerticesE = new List<int>();
-            int MyIncreaseColorS = -1;
-            int MyDecreaseColorE = -1;
+            List<int> MyColorsE = new List<int>();
+            int MyIndexS = -1;
+            int MyColorS = -1;
 
             foreach (String a in ListPerformedMoves)
             {
@@ -924,11 +924,11 @@ namespace ACO_GCP
                 String RemainderB = a.Substring(a.IndexOf('=') + 1, a.Length - a.IndexOf('=') - 1);
 
 
-                if (MyIncreaseColorS == -1) MyIncreaseColorS = Convert.ToInt16(RemainderA.Substring(0,RemainderA.IndexOf('>')));
-                if (MyDecreaseColorE == -1) MyDecreaseColorE = Convert.ToInt16(RemainderA.Substring(RemainderA.IndexOf('>') + 1, RemainderA.Length - RemainderA.IndexOf('>') - 1));
+                if (MyIndexS == -1) MyIndexS = Convert.ToInt16(RemainderA.Substring(0,RemainderA.IndexOf('>')));
+                if (MyColorS == -1) MyColorS = Convert.ToInt16(RemainderA.Substring(RemainderA.IndexOf('>') + 1, RemainderA.Length - RemainderA.IndexOf('>') - 1));
 
-                MyVerticesS.Add(Convert.ToInt16(RemainderB.Substring(0, RemainderB.IndexOf('>'))));
-                MyVerticesE.Add(Convert.ToInt16(RemainderB.Substring(RemainderB.IndexOf('>')+1, RemainderB.Length - RemainderB.IndexOf('>')-1)));
+                MyVerticesE.Add(Convert.ToInt16(RemainderB.Substring(0, RemainderB.IndexOf('>'))));
+                MyColorsE.Add(Convert.ToInt16(RemainderB.Substring(RemainderB.IndexOf('>')+1, RemainderB.Length - RemainderB.IndexOf('>')-1)));
             }
 
             // Now, lets calculate differently for each area
@@ -947,18 +947,18 @@ namespace ACO_GCP
             }
 
 
-            // 2. Correction of values for vertex MyVerticesS;
+            // 2. Correction of values for vertex MyVertexS and vertices MyVerticesE;
             try
             {
-                Vertex MyVertexS = ListVertices[DictionaryVertices[MyIncreaseColorS]];
+                Vertex MyVertexS = ListVertices[DictionaryVertices[MyIndexS]];
                 foreach (Trail a in MyVertexS.TrailList)
                 {
-                    if (MyVerticesE.Contains(a.Color))
+                    if (MyColorsE.Contains(a.Color))
                     {
                         a.Evaporation = Convert.ToDouble(TextBoxEvaporation.Text);
                         a.Delta = 2.0;
                     }
-                    else if (a.Color == MyDecreaseColorE)
+                    else if (a.Color == MyColorS)
                     {
                         a.Evaporation = 0.9*Convert.ToDouble(TextBoxEvaporation.Text);
                         a.Delta = 0.0;
@@ -970,12 +970,12 @@ namespace ACO_GCP
                     }
                 }
 
-                foreach (int a in MyVerticesS)
+                foreach (int a in MyVerticesE)
                 {
                     Vertex MyVertexK = ListVertices[DictionaryVertices[a]];
                     foreach (Trail b in MyVertexK.TrailList)
                     {
-                        if (b.Color == MyDecreaseColorE)
+                        if (b.Color == MyColorS)
                         {
                             b.Evaporation = Convert.ToDouble(TextBoxEvaporation.Text);
                             b.Delta = 1.0;
