@@ -115,7 +115,6 @@ namespace ACO_GCP
 
             ListEdges.Clear();
             ListAnts.Clear();
-            ListEdges.Clear();
             ListMoves.Clear();
             ListVertices.Clear();
             ListInA.Clear();
@@ -160,8 +159,7 @@ namespace ACO_GCP
             UpdateTabuStatus();
             CalculateGreedAndTrail();
 
-            Move FirstMove = new Move(-1,-1,-1,-1);
-            FirstMove = FindFirstMove();
+            Move FirstMove = FindFirstMove();
 
             PerformMoves(FirstMove);
             UpdateTrails();
@@ -775,7 +773,6 @@ namespace ACO_GCP
         public Move FindFirstMove()
         {
             List<String> MyRemoveList = new List<string>();
-            MyRemoveList.Clear();
 
             double MaxValue = Double.MinValue;
             Move MyMove = new Move(-1,-1,-1,-1);
@@ -809,8 +806,6 @@ namespace ACO_GCP
             Vertex MyVertex = ListVertices[DictionaryVertices[MyMove.VertexS]];
             MyVertex.CycleIndexList.Add(MyMove.ColorS);
             MyVertex.CycleIntervalList.Add(Convert.ToInt16(TextBoxCycle.Text));
-            
-            ListVertices[DictionaryVertices[MyMove.VertexS]] = MyVertex;
             }
             catch (KeyNotFoundException)
             {}
@@ -826,7 +821,6 @@ namespace ACO_GCP
         public void PerformMoves(Move VarFirstMove)
         {
             List<String> varRemove = new List<string>();
-            varRemove.Clear();
             foreach(String a in ListNonTabu)
             {
                 // Keys have the form "S>c=E>d". The part before "=" selects moves that start from
@@ -1230,7 +1224,6 @@ namespace ACO_GCP
             parametriToolStripMenuItem1.Checked = false;
             MainTabControl.Visible = false;
             listePodatakaToolStripMenuItem.Checked = false;
-            parametriToolStripMenuItem1.Checked = false;
             RunACO(Convert.ToInt16(TextBoxMaxIterations.Text));
             RefreshListBoxes();
         }
