@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -48,10 +49,17 @@ namespace ACO_GCP.Tests
             }
         }
 
-        // Until it is disposed, answers each file dialog with the given file, or cancels it when
-        // the file is null, and closes any other window that a menu item opens, such as a message box.
-        public static Timer AnswerDialogs(string file)
+        // Until it is disposed, answers each file dialog of the form with the given file, or cancels it
+        // when the file is null, and closes any other window that a menu item opens, such as a message box.
+        public static Timer AnswerDialogs(MainForm form, string file)
         {
+            // Mono's dialog opens where it was last used, a folder that an earlier run may have deleted,
+            // and then refuses the typed path; a user would first go to the file's folder, as this does.
+            if (file != null)
+            {
+                OpenFileDialog dialog = (OpenFileDialog)typeof(MainForm).GetField("OpenFileInput", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                dialog.InitialDirectory = Path.GetDirectoryName(file);
+            }
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {

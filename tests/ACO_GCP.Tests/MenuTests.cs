@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -72,12 +71,8 @@ namespace ACO_GCP.Tests
             Graphs.InDefaultFolder(() =>
             {
                 using (MainForm form = new MainForm())
-                using (Graphs.AnswerDialogs(Path.GetFullPath("vertices.txt")))
+                using (Graphs.AnswerDialogs(form, Path.GetFullPath("vertices.txt")))
                 {
-                    // Mono's dialog opens where it was last used, a folder that an earlier run has deleted, and
-                    // then refuses the typed path; a user would first go to the folder, as this does.
-                    OpenFileDialog dialog = (OpenFileDialog)typeof(MainForm).GetField("OpenFileInput", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                    dialog.InitialDirectory = Directory.GetCurrentDirectory();
                     form.Show();
 
                     Graphs.MenuItem(form, "postaviDefaultToolStripMenuItem").PerformClick();
@@ -94,7 +89,7 @@ namespace ACO_GCP.Tests
             Graphs.InDefaultFolder(() =>
             {
                 using (MainForm form = new MainForm())
-                using (Graphs.AnswerDialogs(null))
+                using (Graphs.AnswerDialogs(form, null))
                 {
                     form.Show();
                     string path = form.PathInput;
